@@ -1,0 +1,15 @@
+using UnityEngine;
+[System.Serializable]
+public class back : MonoBehaviour {
+	public back (){}
+	public virtual void  Start (){
+	}
+	public virtual void  Update (){
+		bool key;
+		key = true;
+		//bacK is scene in menu
+		if(Input.GetKeyUp(KeyCode.Escape) == key){
+			Application.LoadLevel ("mainMenu");
+		}
+	}
+}
