@@ -52,7 +52,6 @@ public class LevelMenuController : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 for a missing key, so a fresh save keeps every level from 2 on hidden.
-        // Levels 7 to 18 are read but not yet applied.
         int sahne2unlock = PlayerPrefs.GetInt("sahne2");
         // Level 3's flag is stored under "level3", not a "sahne" key. The code that saves it must
         // use the same name.
@@ -129,6 +128,126 @@ public class LevelMenuController : MonoBehaviour
         else
         {
             level6Obj.SetActive(false);
+        }
+
+        if (sahne7unlock == 1)
+        {
+            level7Obj.SetActive(true);
+            lock7.SetActive(false);
+        }
+        else
+        {
+            level7Obj.SetActive(false);
+        }
+
+        if (sahne8unlock == 1)
+        {
+            level8Obj.SetActive(true);
+            lock8.SetActive(false);
+        }
+        else
+        {
+            level8Obj.SetActive(false);
+        }
+
+        if (sahne9unlock == 1)
+        {
+            level9Obj.SetActive(true);
+            lock9.SetActive(false);
+        }
+        else
+        {
+            level9Obj.SetActive(false);
+        }
+
+        if (sahne10unlock == 1)
+        {
+            level10Obj.SetActive(true);
+            lock10.SetActive(false);
+        }
+        else
+        {
+            level10Obj.SetActive(false);
+        }
+
+        if (sahne11unlock == 1)
+        {
+            level11Obj.SetActive(true);
+            lock11.SetActive(false);
+        }
+        else
+        {
+            level11Obj.SetActive(false);
+        }
+
+        if (sahne12unlock == 1)
+        {
+            level12Obj.SetActive(true);
+            lock12.SetActive(false);
+        }
+        else
+        {
+            level12Obj.SetActive(false);
+        }
+
+        if (sahne13unlock == 1)
+        {
+            level13Obj.SetActive(true);
+            lock13.SetActive(false);
+        }
+        else
+        {
+            level13Obj.SetActive(false);
+        }
+
+        if (sahne14unlock == 1)
+        {
+            level14Obj.SetActive(true);
+            lock14.SetActive(false);
+        }
+        else
+        {
+            level14Obj.SetActive(false);
+        }
+
+        if (sahne15unlock == 1)
+        {
+            level15Obj.SetActive(true);
+            lock15.SetActive(false);
+        }
+        else
+        {
+            level15Obj.SetActive(false);
+        }
+
+        if (sahne16unlock == 1)
+        {
+            level16Obj.SetActive(true);
+            lock16.SetActive(false);
+        }
+        else
+        {
+            level16Obj.SetActive(false);
+        }
+
+        if (sahne17unlock == 1)
+        {
+            level17Obj.SetActive(true);
+            lock17.SetActive(false);
+        }
+        else
+        {
+            level17Obj.SetActive(false);
+        }
+
+        if (sahne18unlock == 1)
+        {
+            level18Obj.SetActive(true);
+            lock18.SetActive(false);
+        }
+        else
+        {
+            level18Obj.SetActive(false);
         }
     }
 

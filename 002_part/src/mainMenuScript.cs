@@ -25,17 +25,17 @@ public class mainMenuScript : MonoBehaviour {
 	}
 	
 	void Start () {
-		// GetInt returns 0 when the key was never stored, so a first run takes the sound-on branch
+		// GetInt returns 0 when the key was never stored, so a first run takes the muted branch
 		// below.
 		int loadingses=PlayerPrefs.GetInt("ses");
-		if(loadingses ==1){
+		if(loadingses ==0){
 		ses=false;
 		soundStyle.normal.background=(Texture2D)soundmute; 
 		foreach(AudioSource audioS in allAudioSources) {
 				audioS.Stop();
 			}
 		}
-		if(loadingses == 0){
+		if(loadingses == 1){
 			foreach(AudioSource audioS in allAudioSources) {
 				audioS.Play();
 			}
@@ -59,6 +59,7 @@ public class mainMenuScript : MonoBehaviour {
 	
 	if(GUI.Button(new Rect(210,130,140,80),"",start)){
 		audio.PlayOneShot(button);
+		Application.LoadLevel("levelMenu");
 		};
 	if(GUI.Button(new Rect(420,100,120,60),"",soundStyle)){
 	if(ses==true){
