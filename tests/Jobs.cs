@@ -140,7 +140,8 @@ public class Jobs : IDisposable
 	[Fact]
 	public void LevelSoundToggleFlipsTheStoredSetting()
 	{
-		Assert.Contains("soundStyle shows sound", Open("ses=1", StartButton, "send Load1", "wait 0.4"));
+		Open("ses=1", StartButton);
+		Assert.Contains("soundStyle shows sound", Play("send Load1", "wait 0.4"));
 		Assert.Contains("soundStyle shows soundmute", Play(LevelSound));
 		Assert.Equal(0, PlayerPrefs.GetInt("ses"));
 		Assert.Contains("soundStyle shows sound", Play(LevelSound));
@@ -157,6 +158,7 @@ public class Jobs : IDisposable
 	[Fact]
 	public void EscapeInALevelGoesBackToTheMainMenu()
 	{
-		Assert.Contains("scene loaded: mainMenu", Open("", StartButton, "send Load1", "wait 0.4", "key escape"));
+		Open("", StartButton, "send Load1", "wait 0.4");
+		Assert.Contains("scene loaded: mainMenu", Play("key escape"));
 	}
 }
