@@ -35,8 +35,7 @@ public static class Example
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float x, y, seconds;
 		KeyCode key;
-		if (words.Length == 3 && words[0] == "click" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
-			&& float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+		if (words.Length == 3 && words[0] == "click" && Number(words[1], out x) && Number(words[2], out y))
 			Player.Frame(FrameSeconds, new Vector3(x, y, 0));
 		else if (words.Length == 2 && words[0] == "key" && Enum.TryParse(words[1], true, out key))
 			Player.Frame(FrameSeconds, null, key);
@@ -45,33 +44,40 @@ public static class Example
 			Player.Send(words[1]);
 			Player.Frame(FrameSeconds);
 		}
-		else if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+		else if (words.Length == 2 && words[0] == "wait" && Number(words[1], out seconds))
 			for (float waited = 0; waited < seconds && !Player.quit; waited += FrameSeconds) Player.Frame(FrameSeconds);
 		else
 			Console.WriteLine("not a command: " + line);
+	}
+
+	static bool Number(string word, out float number)
+	{
+		return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
 	}
 
 	static Texture2D Art(string name) { return new Texture2D { name = name }; }
 
 	static AudioClip Clip(string name) { return new AudioClip { name = name, length = 0.3f }; }
 
-	// Each public GUIStyle field gets a style named after it; sound, soundmute and arkases their art.
-	static void FillFields(MonoBehaviour script)
+	// A GameObject with the GUI script, each public GUIStyle field given a style named after it, the art and
+	// clips filled, and an AudioSource holding the clip named by source.
+	static GameObject Overlay<T>(string name, string clip, string source) where T : MonoBehaviour, new()
 	{
-		foreach (var field in script.GetType().GetFields())
+		var owner = new GameObject(name);
+		var script = owner.AddComponent<T>();
+		foreach (var field in typeof(T).GetFields())
 			if (field.FieldType == typeof(GUIStyle)) field.SetValue(script, new GUIStyle { name = field.Name });
-		script.GetType().GetField("sound").SetValue(script, Art("sound"));
-		script.GetType().GetField("soundmute").SetValue(script, Art("soundmute"));
-		script.GetType().GetField("arkases").SetValue(script, Clip("arkases"));
+		typeof(T).GetField("sound").SetValue(script, Art("sound"));
+		typeof(T).GetField("soundmute").SetValue(script, Art("soundmute"));
+		typeof(T).GetField("arkases").SetValue(script, Clip("arkases"));
+		typeof(T).GetField(clip).SetValue(script, Clip(clip));
+		owner.AddComponent<AudioSource>().clip = (AudioClip)typeof(T).GetField(source).GetValue(script);
+		return owner;
 	}
 
 	static void MainMenu()
 	{
-		var menu = new GameObject("mainMenu");
-		var script = menu.AddComponent<mainMenuScript>();
-		FillFields(script);
-		script.button = Clip("button");
-		menu.AddComponent<AudioSource>().clip = script.arkases;
+		Overlay<mainMenuScript>("mainMenu", "button", "arkases");
 	}
 
 	// Level N stands at screen pixel (80 + 160 * ((N - 1) % 6), 160 + 160 * ((N - 1) / 6)), 10 units from the camera.
@@ -103,11 +109,7 @@ public static class Example
 
 	static void Level()
 	{
-		var level = new GameObject("level");
-		var script = level.AddComponent<restart>();
-		FillFields(script);
-		script.motor = Clip("motor");
-		level.AddComponent<AudioSource>().clip = script.motor;
+		var level = Overlay<restart>("level", "motor", "motor");
 		level.AddComponent<audiomanage>();
 		level.AddComponent<back>();
 	}
