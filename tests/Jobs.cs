@@ -138,13 +138,13 @@ public class Jobs : IDisposable
 	}
 
 	[Fact]
-	public void LevelSoundToggleFlipsTheStoredSetting()
+	public void LevelSoundToggleFlipsTheStoredSettingAndTheSound()
 	{
 		Open("ses=1", StartButton);
 		Assert.Contains("soundStyle shows sound", Play("send Load1", "wait 0.4"));
-		Assert.Contains("soundStyle shows soundmute", Play(LevelSound));
+		InOrder(Play(LevelSound), "soundStyle shows soundmute", "level stops motor");
 		Assert.Equal(0, PlayerPrefs.GetInt("ses"));
-		Assert.Contains("soundStyle shows sound", Play(LevelSound));
+		InOrder(Play(LevelSound), "level plays motor", "soundStyle shows sound");
 		Assert.Equal(1, PlayerPrefs.GetInt("ses"));
 	}
 

@@ -58,7 +58,9 @@ public class mainMenuScript : MonoBehaviour {
 	GUI.Box(new Rect(100,15,300,100),"",hillclimbrace);
 	
 	if(GUI.Button(new Rect(210,130,140,80),"",start)){
+		if(ses==true){
 		audio.PlayOneShot(button);
+		}
 		Application.LoadLevel("levelMenu");
 		};
 	if(GUI.Button(new Rect(420,100,120,60),"",soundStyle)){
@@ -72,7 +74,9 @@ public class mainMenuScript : MonoBehaviour {
 			}
 		}
 	else{
-	audio.Play();
+	foreach(AudioSource audioS in allAudioSources) {
+			audioS.Play();
+		}
 		PlayerPrefs.SetInt("ses",1);
 		soundStyle.normal.background=(Texture2D)sound; 
 		ses=true;

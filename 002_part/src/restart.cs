@@ -48,8 +48,14 @@ public class restart : MonoBehaviour {
 		ses= false;
 		PlayerPrefs.SetInt("ses",0);
 		soundStyle.normal.background=(Texture2D)soundmute; 
+		foreach(AudioSource audioS in allAudioSources) {
+				audioS.Stop();
+			}
 		}
 	else{
+		foreach(AudioSource audioS in allAudioSources) {
+				audioS.Play();
+			}
 		PlayerPrefs.SetInt("ses",1);
 		soundStyle.normal.background=(Texture2D)sound; 
 		ses=true;
