@@ -51,125 +51,124 @@ public class levelMenuScript : MonoBehaviour {
 	}
 	public virtual void  Update (){
 		// These flags are read every frame, so a flag saved while this menu is open shows at once.
-		// Each variable unlocks the next level: level unlocks level 2, and level17 unlocks level
-		// 18. A missing key reads 0 and keeps that level hidden.
-		int level = PlayerPrefs.GetInt("sahne2");
-		int level2 = PlayerPrefs.GetInt("level3");
-		int level3 = PlayerPrefs.GetInt("sahne4");
-		int level4 = PlayerPrefs.GetInt("sahne5");
-		int level5 = PlayerPrefs.GetInt("sahne6");
-		int level6 = PlayerPrefs.GetInt("sahne7");
-		int level7 = PlayerPrefs.GetInt("sahne8");
-		int level8 = PlayerPrefs.GetInt("sahne9");
-		int level9 = PlayerPrefs.GetInt("sahne10");
-		int level10 = PlayerPrefs.GetInt("sahne11");
-		int level11 = PlayerPrefs.GetInt("sahne12");
-		int level12 = PlayerPrefs.GetInt("sahne13");
-		int level13 = PlayerPrefs.GetInt("sahne14");
-		int level14 = PlayerPrefs.GetInt("sahne15");
-		int level15 = PlayerPrefs.GetInt("sahne16");
-		int level16 = PlayerPrefs.GetInt("sahne17");
-		int level17 = PlayerPrefs.GetInt("sahne18");
+		// A missing key reads 0 and keeps that level hidden.
+		int sahne2unlock = PlayerPrefs.GetInt("sahne2");
+		int sahne3unlock = PlayerPrefs.GetInt("level3");
+		int sahne4unlock = PlayerPrefs.GetInt("sahne4");
+		int sahne5unlock = PlayerPrefs.GetInt("sahne5");
+		int sahne6unlock = PlayerPrefs.GetInt("sahne6");
+		int sahne7unlock = PlayerPrefs.GetInt("sahne7");
+		int sahne8unlock = PlayerPrefs.GetInt("sahne8");
+		int sahne9unlock = PlayerPrefs.GetInt("sahne9");
+		int sahne10unlock = PlayerPrefs.GetInt("sahne10");
+		int sahne11unlock = PlayerPrefs.GetInt("sahne11");
+		int sahne12unlock = PlayerPrefs.GetInt("sahne12");
+		int sahne13unlock = PlayerPrefs.GetInt("sahne13");
+		int sahne14unlock = PlayerPrefs.GetInt("sahne14");
+		int sahne15unlock = PlayerPrefs.GetInt("sahne15");
+		int sahne16unlock = PlayerPrefs.GetInt("sahne16");
+		int sahne17unlock = PlayerPrefs.GetInt("sahne17");
+		int sahne18unlock = PlayerPrefs.GetInt("sahne18");
 		// Only exactly 1 unlocks. The lock object is hidden here and never shown again by this
 		// script.
-		if(level == 1){
+		if(sahne2unlock == 1){
 			level2object.active = true;
 			kilit2.active = false;
 		}
 		else
 			level2object.active = false;
-		if(level2 == 1){
+		if(sahne3unlock == 1){
 			Debug.Log("Level 3 unlock in level Menu");
 			level3object.active = true;
 			kilit3.active = false;
 		}
 		else
 			level3object.active = false;
-		if(level3 == 1){
+		if(sahne4unlock == 1){
 			level4object.active = true;
 			kilit4.active = false;
 		}
 		else
 			level4object.active = false;
-		if(level4 == 1){
+		if(sahne5unlock == 1){
 			level5object.active = true;
 			kilit5.active = false;
 		}
 		else
-			level5object.active = false; //level4
-		if(level5 == 1){
+			level5object.active = false;
+		if(sahne6unlock == 1){
 			level6object.active = true;
 			kilit6.active = false;
 		}
 		else
-			level6object.active = false;//level5
-		if(level6 == 1){
+			level6object.active = false;
+		if(sahne7unlock == 1){
 			level7object.active = true;
 			kilit7.active = false;
 		}
 		else
 			level7object.active = false;
-		if(level7 == 1){
+		if(sahne8unlock == 1){
 			level8object.active = true;
 			kilit8.active = false;
 		}
 		else
 			level8object.active = false;
-		if(level8 == 1){
+		if(sahne9unlock == 1){
 			level9object.active = true;
 			kilit9.active = false;
 		}
 		else
 			level9object.active = false;
-		if(level9 == 1){
+		if(sahne10unlock == 1){
 			level10object.active = true;
 			kilit10.active = false;
 		}
 		else
 			level10object.active = false;
-		if(level10 == 1){
+		if(sahne11unlock == 1){
 			level11object.active = true;
 			kilit11.active = false;
 		}
 		else
 			level11object.active = false;
-		if(level11 == 1){
+		if(sahne12unlock == 1){
 			level12object.active = true;
 			kilit12.active = false;
 		}
 		else
 			level12object.active = false;
-		if(level12 == 1){
+		if(sahne13unlock == 1){
 			level13object.active = true;
 			kilit13.active = false;
 		}
 		else
 			level13object.active = false;
-		if(level13 == 1){
+		if(sahne14unlock == 1){
 			level14object.active = true;
 			kilit14.active = false;
 		}
 		else
 			level14object.active = false;
-		if(level14 == 1){
+		if(sahne15unlock == 1){
 			level15object.active = true;
 			kilit15.active = false;
 		}
 		else
 			level15object.active = false;
-		if(level15 == 1){
+		if(sahne16unlock == 1){
 			level16object.active = true;
 			kilit16.active = false;
 		}
 		else
 			level16object.active = false;
-		if(level16 == 1){
+		if(sahne17unlock == 1){
 			level17object.active = true;
 			kilit17.active = false;
 		}
 		else
 			level17object.active = false;
-		if(level17 == 1){
+		if(sahne18unlock == 1){
 			level18object.active = true;
 			kilit18.active = false;
 		}
