@@ -5,10 +5,8 @@ public class back : MonoBehaviour {
 	public virtual void  Start (){
 	}
 	public virtual void  Update (){
-		bool key;
-		key = true;
 		//bacK is scene in menu
-		if(Input.GetKeyUp(KeyCode.Escape) == key){
+		if(Input.GetKeyUp(KeyCode.Escape)){
 			Application.LoadLevel ("mainMenu");
 		}
 	}
