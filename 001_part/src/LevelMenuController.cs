@@ -44,7 +44,7 @@ public class LevelMenuController : MonoBehaviour
     public GameObject lock17;
     public GameObject lock18;
     public AudioClip audio;
-    private AudioSource[] allAudiosources;
+    private AudioSource[] allAudioSources;
     public GameObject textLoading;
 
 
